@@ -18,8 +18,8 @@ namespace ConsoleApp2
             while (true)
             {
                 System.Console.WriteLine("Por favor seleccione el método mediante el cual desee sumar\n1. Incrementando de uno en uno\n2. Rellenar la tabla de manera aleatoria\n3. Lógica del Fizz-Buzz");
-                string incremento = Console.ReadLine();
-                bool result = int.TryParse(incremento, out int incremento1);
+                string seleccion = Console.ReadLine();
+                bool result = int.TryParse(seleccion, out int opcion);
 
                 if (result == false)
                 {
@@ -27,10 +27,10 @@ namespace ConsoleApp2
                 }
                 else
                 {
-                    System.Console.WriteLine($"Has seleccionado la opción que corresponde al número {incremento1}");
+                    System.Console.WriteLine($"Has seleccionado la opción que corresponde al número {opcion}");
                     Console.ReadLine();
 
-                    if (incremento1 == 2)
+                    if (opcion == 2)
                     {
                         System.Console.WriteLine();
                         System.Console.WriteLine("Hemos seleccionado la opción correspondiente, ¡Totalmente aleatorio!");
@@ -80,7 +80,7 @@ namespace ConsoleApp2
                         decrementacion = decrementacionResta;
                         break;
                     }
-                    if (incremento1 == 1)
+                    if (opcion == 1)
                     {
                         System.Console.WriteLine("Has seleccionado la opción que corresponde a 1, incrementando de uno en uno.");
                         System.Console.WriteLine();
@@ -88,7 +88,7 @@ namespace ConsoleApp2
                         decrementacion = Contador.Decrementacion();
                         break;
                     }
-                    if (incremento1 == 3)
+                    if (opcion == 3)
                     {
                         System.Console.WriteLine();
                         System.Console.WriteLine("Has seleccionado la opción correspondiente a 3.");
