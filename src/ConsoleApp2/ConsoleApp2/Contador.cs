@@ -98,8 +98,8 @@ namespace ConsoleApp2
                         {
                             System.Console.WriteLine("¿Qué valor queremos que siga después?");
 
-                            string incrementoAleatorio1 = Console.ReadLine();
-                            bool result1 = int.TryParse(incrementoAleatorio1, out incrementacionSuma);
+                            string incrementoFizzBuzz = Console.ReadLine();
+                            bool result1 = int.TryParse(incrementoFizzBuzz, out incrementacionSuma);
 
                             if (result1 == false)
                             {
@@ -118,8 +118,8 @@ namespace ConsoleApp2
                         {
                             System.Console.WriteLine("¿Qué valor queremos que siga después?");
 
-                            string decrementoAleatorio1 = Console.ReadLine();
-                            bool result1 = int.TryParse(decrementoAleatorio1, out decrementacionResta);
+                            string decrementoFizzBuzz = Console.ReadLine();
+                            bool result1 = int.TryParse(decrementoFizzBuzz, out decrementacionResta);
 
                             if (result1 == false)
                             {
