@@ -8,7 +8,7 @@ namespace ConsoleApp2
         {   
             int incrementacion;
             int decrementacion;
-            int variableGeneral = 0;
+            int valorActual = 0;
             int i;
             int limite;
             int inicio;
@@ -195,10 +195,10 @@ namespace ConsoleApp2
                 }
                 else
                 {
-                    System.Console.Write($"{variableGeneral};");
+                    System.Console.Write($"{valorActual};");
                 }
 
-                variableGeneral = variableGeneral + incrementacion;
+                valorActual = valorActual + incrementacion;
                 i = i + 1;
             }
 
@@ -207,8 +207,8 @@ namespace ConsoleApp2
             i = 1;
             while (i <= limite)
             {
-                variableGeneral = variableGeneral - decrementacion;
-                System.Console.Write($"{variableGeneral};");
+                valorActual = valorActual - decrementacion;
+                System.Console.Write($"{valorActual};");
                 i = i + 1;
             }
 
@@ -217,8 +217,8 @@ namespace ConsoleApp2
             i = 1;
             while (i <= limite)
             {
-                variableGeneral = variableGeneral + incrementacion;
-                System.Console.Write($"{variableGeneral};");
+                valorActual = valorActual + incrementacion;
+                System.Console.Write($"{valorActual};");
                 i = i + 1;
             }
 
