@@ -12,8 +12,6 @@ namespace ConsoleApp2
             int i;
             int limite;
             int inicio;
-            int incrementacionSuma = 0;
-            int decrementacionResta = 0;
         
             while (true)
             {
@@ -41,7 +39,7 @@ namespace ConsoleApp2
                             System.Console.WriteLine("¿Qué valor queremos que siga después?");
 
                             string incrementoAleatorio = Console.ReadLine();
-                            bool result1 = int.TryParse(incrementoAleatorio, out incrementacionSuma);
+                            bool result1 = int.TryParse(incrementoAleatorio, out incrementacion);
 
                             if (result1 == false)
                             {
@@ -50,7 +48,7 @@ namespace ConsoleApp2
                             }
                             else
                             {
-                                System.Console.WriteLine($"El incremento se incrementará en {incrementacionSuma}\nPulse cualquier tecla para comenzar.");
+                                System.Console.WriteLine($"El incremento se incrementará en {incrementacion}\nPulse cualquier tecla para comenzar.");
                                 System.Console.WriteLine();
                                 break;
                             }
@@ -61,7 +59,7 @@ namespace ConsoleApp2
                             System.Console.WriteLine("¿Qué valor queremos que siga después?");
 
                             string decrementoAleatorio = Console.ReadLine();
-                            bool result1 = int.TryParse(decrementoAleatorio, out decrementacionResta);
+                            bool result1 = int.TryParse(decrementoAleatorio, out decrementacion);
 
                             if (result1 == false)
                             {
@@ -70,14 +68,12 @@ namespace ConsoleApp2
                             }
                             else
                             {
-                                    System.Console.WriteLine($"El decremento se decrementará en {decrementacionResta}\nPulse cualquier tecla para comenzar.");
+                                    System.Console.WriteLine($"El decremento se decrementará en {decrementacion}\nPulse cualquier tecla para comenzar.");
                                     Console.ReadLine();
                                     break;
                             }
                         }
 
-                        incrementacion = incrementacionSuma;
-                        decrementacion = decrementacionResta;
                         break;
                     }
                     if (opcion == 1)
@@ -99,7 +95,7 @@ namespace ConsoleApp2
                             System.Console.WriteLine("¿Qué valor queremos que siga después?");
 
                             string incrementoFizzBuzz = Console.ReadLine();
-                            bool result1 = int.TryParse(incrementoFizzBuzz, out incrementacionSuma);
+                            bool result1 = int.TryParse(incrementoFizzBuzz, out incrementacion);
 
                             if (result1 == false)
                             {
@@ -108,7 +104,7 @@ namespace ConsoleApp2
                             }
                             else
                             {
-                                System.Console.WriteLine($"El incremento se incrementará en {incrementacionSuma}\nPulse cualquier tecla para comenzar.");
+                                System.Console.WriteLine($"El incremento se incrementará en {incrementacion}\nPulse cualquier tecla para comenzar.");
                                 System.Console.WriteLine();
                                 break;
                             }
@@ -119,7 +115,7 @@ namespace ConsoleApp2
                             System.Console.WriteLine("¿Qué valor queremos que siga después?");
 
                             string decrementoFizzBuzz = Console.ReadLine();
-                            bool result1 = int.TryParse(decrementoFizzBuzz, out decrementacionResta);
+                            bool result1 = int.TryParse(decrementoFizzBuzz, out decrementacion);
 
                             if (result1 == false)
                             {
@@ -128,13 +124,11 @@ namespace ConsoleApp2
                             }
                             else
                             {
-                                System.Console.WriteLine($"El decremento se decrementará en {decrementacionResta}\nPulse cualquier tecla para comenzar.");
+                                System.Console.WriteLine($"El decremento se decrementará en {decrementacion}\nPulse cualquier tecla para comenzar.");
                                 Console.ReadLine();
                                 break;
                             }
                         }
-                        incrementacion = incrementacionSuma;
-                        decrementacion = decrementacionResta;
                         break;
                     }
                     else
